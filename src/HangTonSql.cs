@@ -1,0 +1,10 @@
+namespace NhaHangSql
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    public class HangTonSql
+    {
+               
+    }
+}

@@ -1,0 +1,33 @@
+namespace NhaHangSql
+{
+    using System.Linq;
+    using System.Runtime.CompilerServices;
+
+    public class QuyTienMat
+    {
+        /// <summary>
+        /// Throws if no voucher has that number. The cash update runs in another context and is
+        /// saved before this voucher, so the two changes are not atomic.
+        /// </summary>
+        public static void upDatePhieuChiChinh(int soPhieuChi, int soTangTienMua)
+        {
+            MuaHangDataContext context = new MuaHangDataContext();
+            PhieuMuaHang_muahang phieu = (from x in context.PhieuMuaHang_muahangs
+                                          where x.SoPhieuChi == soPhieuChi
+                                          select x).FirstOrDefault<PhieuMuaHang_muahang>();
+            phieu.TongTienMua += soTangTienMua;
+            phieu.ThanhToanMua = phieu.TongTienMua - phieu.GiamTienMua - phieu.ThieuKhach;
+            // The purchase increase is taken out of cash, so a negative increase puts money back.
+            upDateTienMat(-soTangTienMua);
+            context.SubmitChanges();
+        }
+
+        public static void upDateTienMat(int soLuongTien)
+        {
+            PhieuTinhTienDataContext context = new PhieuTinhTienDataContext();
+            TienMat mat = (from tm in context.TienMats select tm).FirstOrDefault<TienMat>();
+            mat.SoLuongTien += soLuongTien;
+            context.SubmitChanges();
+        }
+    }
+}
