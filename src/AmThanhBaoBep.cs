@@ -31,7 +31,7 @@ namespace NhaHangSql
             try
             {
                 BepDbDataContext db = new BepDbDataContext();
-                DMBep dMBep = db.DMBeps.Where(x => x.TenBep == tenBep).FirstOrDefault();
+                DM_Bep dMBep = db.DMBeps.Where(x => x.TenBep == tenBep).FirstOrDefault();
 
                 // A missing kitchen makes dMBep null; the resulting exception is swallowed and
                 // nothing is saved.

@@ -72,27 +72,27 @@ namespace NhaHangSql
 			}
 		}
 		
-		public System.Data.Linq.Table<DMLoaiHang_pb> DMLoaiHang_pbs
+		public System.Data.Linq.Table<DMLoaiHang_dm> DMLoaiHang_pbs
 		{
 			get
 			{
-				return this.GetTable<DMLoaiHang_pb>();
+				return this.GetTable<DMLoaiHang_dm>();
 			}
 		}
 		
-		public System.Data.Linq.Table<KhuVucBan_pb> KhuVucBan_pbs
+		public System.Data.Linq.Table<KhuVucBan_pk> KhuVucBan_pbs
 		{
 			get
 			{
-				return this.GetTable<KhuVucBan_pb>();
+				return this.GetTable<KhuVucBan_pk>();
 			}
 		}
 		
-		public System.Data.Linq.Table<DMMonAn_pb> DMMonAn_pbs
+		public System.Data.Linq.Table<DMMonAn_dm> DMMonAn_pbs
 		{
 			get
 			{
-				return this.GetTable<DMMonAn_pb>();
+				return this.GetTable<DMMonAn_dm>();
 			}
 		}
     }

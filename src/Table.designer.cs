@@ -81,11 +81,11 @@ namespace NhaHangSql
 			}
 		}
 		
-		public System.Data.Linq.Table<PhieuTinhTienChiTiet_ht> PhieuTinhTienChiTiet_hts
+		public System.Data.Linq.Table<PhieuTinhTienChiTiet_dl> PhieuTinhTienChiTiet_hts
 		{
 			get
 			{
-				return this.GetTable<PhieuTinhTienChiTiet_ht>();
+				return this.GetTable<PhieuTinhTienChiTiet_dl>();
 			}
 		}
 	}

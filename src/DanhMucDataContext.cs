@@ -1,0 +1,28 @@
+namespace NhaHangSql
+{
+	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
+	using System.Data;
+	using System.Linq.Expressions;
+	using System.ComponentModel;
+	using System;
+
+	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="CymeRelDb")]
+	public class DanhMucDataContext : System.Data.Linq.DataContext
+	{
+		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();
+
+		public DanhMucDataContext() : 
+				base(global::NhaHangSql.Properties.Settings.Default.CymeRelDbConnectionString, mappingSource)
+		{
+		}
+
+		public System.Data.Linq.Table<DMMonAn_dm> DMMonAn_dms
+		{
+			get
+			{
+				return this.GetTable<DMMonAn_dm>();
+			}
+		}
+	}
+}
