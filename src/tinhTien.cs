@@ -196,7 +196,6 @@ namespace NhaHangSql
                         banConLai.GoiTinhTien = false;
                         banConLai.DemThoiGian = false;
                     }
-                    mon.FirstOrDefault().PhieuTinhTienId = soPhNhan;
                     PhieuTinhTien tt = db.PhieuTinhTiens.Where(x => x.PhieuTinhTienId == soPhChuyen).FirstOrDefault();
                     db.PhieuTinhTiens.DeleteOnSubmit(tt);
                 }
@@ -728,7 +727,7 @@ namespace NhaHangSql
             {
                 PhieuTinhTienDataContext db = new PhieuTinhTienDataContext();
                 // Tickets are counted by opening time, whether or not they are paid.
-                int? n = db.PhieuTinhTiens.Where(s => s.NgayGioBan.Value.Date >= ngayBatDau.Date && s.NgayGioBan.Value.Date <= ngayKetThuc.Date).Sum(x => x.TongTien);
+                int? n = db.PhieuTinhTiens.Where(s => s.NgayGioBan.Value.Date >= ngayBatDau.Date && s.NgayGioBan.Value.Date <= ngayKetThuc.Date).Sum(x => (int?)x.TongTien);
                 return n == null ? 0 : (int)n;
             }
             catch
@@ -742,7 +741,7 @@ namespace NhaHangSql
             try
             {
                 PhieuTinhTienDataContext db = new PhieuTinhTienDataContext();
-                int? n = db.PhieuTinhTiens.Where(s => s.NgayGioBan.Value.Date >= ngayBatDau.Date && s.NgayGioBan.Value.Date <= ngayKetThuc.Date).Sum(x => x.GiamTien);
+                int? n = db.PhieuTinhTiens.Where(s => s.NgayGioBan.Value.Date >= ngayBatDau.Date && s.NgayGioBan.Value.Date <= ngayKetThuc.Date).Sum(x => (int?)x.GiamTien);
                 return n == null ? 0 : (int)n;
             }
             catch
@@ -756,7 +755,7 @@ namespace NhaHangSql
             try
             {
                 PhieuTinhTienDataContext db = new PhieuTinhTienDataContext();
-                int? n = db.PhieuTinhTiens.Where(s => s.NgayGioBan.Value.Date >= ngayBatDau.Date && s.NgayGioBan.Value.Date <= ngayKetThuc.Date).Sum(x => x.KhachThieu);
+                int? n = db.PhieuTinhTiens.Where(s => s.NgayGioBan.Value.Date >= ngayBatDau.Date && s.NgayGioBan.Value.Date <= ngayKetThuc.Date).Sum(x => (int?)x.KhachThieu);
                 return n == null ? 0 : (int)n;
             }
             catch

@@ -1,6 +1,6 @@
 // Stand-in for SQL Server: a connection to PostgreSQL. Its connection string is the one the
-// library's settings hold; "Data Source" (the .sdf name that sends LINQ to SQL this way) is
-// dropped and the rest goes to Npgsql.
+// library's settings hold; "Data Source" (the .sdf name that sends LINQ to SQL this way) and
+// "MultipleActiveResultSets" (read by LINQ to SQL alone) are dropped and the rest goes to Npgsql.
 using System.Data.Common;
 using Npgsql;
 
@@ -20,6 +20,7 @@ namespace System.Data.SqlServerCe
                 connectionString = value ?? "";
                 DbConnectionStringBuilder builder = new DbConnectionStringBuilder { ConnectionString = connectionString };
                 builder.Remove("Data Source");
+                builder.Remove("MultipleActiveResultSets");
                 Inner = new NpgsqlConnection(builder.ConnectionString);
             }
         }
