@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using NhaHangSql;
 
@@ -9,10 +10,12 @@ internal static class Program
 {
     private static void Main()
     {
-        // A fresh start: the library's own wipe clears tickets, purchases and the kitchen queue.
-        LamSachDuLieu.XoaSach();
-        if (!new PhieuTinhTienDataContext().DMBans.Any(x => x.BanId == "B1"))
-            ThemDanhMuc();
+        // A fresh database: the schema (src/CymeRelDb.sql) is loaded anew, then the catalogue.
+        string dir = AppDomain.CurrentDomain.BaseDirectory;
+        while (!File.Exists(Path.Combine(dir, "src", "CymeRelDb.sql")))
+            dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+        new PhieuTinhTienDataContext().ExecuteCommand(File.ReadAllText(Path.Combine(dir, "src", "CymeRelDb.sql")));
+        ThemDanhMuc();
 
         DataTable order = new DataTable();
         order.Columns.Add("Mã");
