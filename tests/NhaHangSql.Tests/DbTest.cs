@@ -89,6 +89,24 @@ namespace NhaHangSql.Tests
             return dt;
         }
 
+        /// <summary>A purchase voucher as the web page hands it in: code, quantity, amount, all text.</summary>
+        protected static DataTable Mua(params string[] maLuongTien)
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("Mã");
+            dt.Columns.Add("Lượng");
+            dt.Columns.Add("Tiền");
+            for (int i = 0; i < maLuongTien.Length; i += 3)
+                dt.Rows.Add(maLuongTien[i], maLuongTien[i + 1], maLuongTien[i + 2]);
+            return dt;
+        }
+
+        /// <summary>A field of a row of an anonymous type, as the library's IQueryable results give.</summary>
+        protected static object Field(object row, string name)
+        {
+            return row.GetType().GetProperty(name).GetValue(row, null);
+        }
+
         /// <summary>Places an order for a table as the web app does, and returns its ticket.</summary>
         protected static int GoiMon(string banId, params string[] maLuong)
         {

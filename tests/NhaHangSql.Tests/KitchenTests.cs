@@ -20,11 +20,6 @@ namespace NhaHangSql.Tests
             ThemBep("BEP1", "KV1", "B", "B1", "B2");
         }
 
-        private static object Field(object row, string name)
-        {
-            return row.GetType().GetProperty(name).GetValue(row, null);
-        }
-
         [Fact]
         public void AlertIsReadOnceAndKitchenListsNewestOrderPerTable()
         {

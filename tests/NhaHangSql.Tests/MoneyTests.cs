@@ -19,22 +19,6 @@ namespace NhaHangSql.Tests
             ThemTienMat(100000);
         }
 
-        private static DataTable Mua(params string[] maLuongTien)
-        {
-            DataTable dt = new DataTable();
-            dt.Columns.Add("Mã");
-            dt.Columns.Add("Lượng");
-            dt.Columns.Add("Tiền");
-            for (int i = 0; i < maLuongTien.Length; i += 3)
-                dt.Rows.Add(maLuongTien[i], maLuongTien[i + 1], maLuongTien[i + 2]);
-            return dt;
-        }
-
-        private static object Field(object row, string name)
-        {
-            return row.GetType().GetProperty(name).GetValue(row, null);
-        }
-
         [Fact]
         public void PurchaseVoucherSkipsZeroLinesAndTakesCash()
         {

@@ -45,12 +45,7 @@ namespace NhaHangSql.Tests
             ThemBep("BEP1", "KV1", "B", "B1");
             ThemTienMat(0);
             GoiMon("B1", "1", "1");
-            DataTable mua = new DataTable();
-            mua.Columns.Add("Mã");
-            mua.Columns.Add("Lượng");
-            mua.Columns.Add("Tiền");
-            mua.Rows.Add("1", "1", "1000");
-            MuaHangSql.themPhieuMua(mua);
+            MuaHangSql.themPhieuMua(Mua("1", "1", "1000"));
             ThuChiSql.NhapPhieuThuChi(1, "PT", DateTime.Now, 0, 500, "", true);
 
             var contexts = typeof(TinhTien).Assembly.GetTypes().Where(t => t.IsPublic && typeof(DataContext).IsAssignableFrom(t)).ToList();
