@@ -33,6 +33,7 @@ namespace NhaHangSql
 
         private System.Nullable<bool> _DaInPhieu;
 
+        private bool _DemThoiGian;
 
         public DMBan_Menu()
         {
@@ -131,6 +132,24 @@ namespace NhaHangSql
                     this.SendPropertyChanging();
                     this._DaInPhieu = value;
                     this.SendPropertyChanged("DaInPhieu");
+                }
+            }
+        }
+
+        [Column(Storage = "_DemThoiGian", DbType = "Bit NOT NULL")]
+        public bool DemThoiGian
+        {
+            get
+            {
+                return this._DemThoiGian;
+            }
+            set
+            {
+                if ((this._DemThoiGian != value))
+                {
+                    this.SendPropertyChanging();
+                    this._DemThoiGian = value;
+                    this.SendPropertyChanged("DemThoiGian");
                 }
             }
         }

@@ -108,6 +108,7 @@ namespace NhaHangSql
                     // Trả lại trạng thái cho bàn này
                     db.DMBans.Where(x => x.BanId == banId).FirstOrDefault().CoKhach = false;
                     db.DMBans.Where(x => x.BanId == banId).FirstOrDefault().GoiTinhTien = false;
+                    db.DMBans.Where(x => x.BanId == banId).FirstOrDefault().DemThoiGian = false;
                     return false;
                 }
                 // Every order round gets the next SoOrder number, so kitchen rows and ticket lines
@@ -411,6 +412,7 @@ namespace NhaHangSql
             var b = mn.DMBan_Menus.Where(t => t.BanId == banId);
             b.Single().CoKhach = false;
             b.Single().GoiTinhTien = false;
+            b.Single().DemThoiGian = false;
             mn.SubmitChanges();
         }
         /// <summary>
@@ -509,6 +511,7 @@ namespace NhaHangSql
                     DMBan ban = db.DMBans.Where(x => x.BanId == banId).FirstOrDefault();
                     ban.CoKhach = false;
                     ban.GoiTinhTien = false;
+                    ban.DemThoiGian = false;
                     p.TinhTien = true;
                     int n = db.TienMats.FirstOrDefault().SoLuongTien;
                     // The cash counter is the first TienMats row. The amount read back is the one
@@ -630,6 +633,7 @@ namespace NhaHangSql
                 ban.CoKhach = false;
                 ban.GoiTinhTien = false;
                 ban.DaInPhieu = false;
+                ban.DemThoiGian = false;
                 db.SubmitChanges();
                 return true;
             }

@@ -107,6 +107,27 @@ namespace NhaHangSql.Tests
         }
 
         [Fact]
+        public void FreedTableStopsCountingTimeSoNextGuestsPerMinuteDishIsBilled()
+        {
+            ThemTienMat(0);
+            Func<int, bool>[] traBan =
+            {
+                p => TinhTien.hoanTatTinhTien("B1", p),
+                p => TinhTien.updatePhieuChinh(p, true),
+                p => TinhTien.updatePhieuChinh2(p, 0, 0, 0),
+                p => { GoiMon("B1", "1", "-1", "2", "-1"); return true; },
+            };
+            int phieuId = GoiMon("B1", "1", "1", "2", "1");
+            for (int i = 0; i < traBan.Length; i++)
+            {
+                Assert.True(traBan[i](phieuId));
+                Assert.False(Ban("B1").DemThoiGian);
+                phieuId = GoiMon("B1", "1", "1", "2", "1");
+                Assert.Equal(i + ": 1:1:1:45000 1:2:1:1500", i + ": " + Lines(phieuId));
+            }
+        }
+
+        [Fact]
         public void TicketLookUps()
         {
             Assert.Equal(0, TinhTien.soPhieuMax());
