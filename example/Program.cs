@@ -43,7 +43,7 @@ internal static class Program
     }
 
     // A table in an area, two dishes (the second billed per minute), a kitchen that the area's
-    // goods of kind "B" go to, and the cash row.
+    // goods of kind "B" go to; the cash row comes with the schema.
     private static void ThemDanhMuc()
     {
         PhanBepDbDataContext phanBep = new PhanBepDbDataContext();
@@ -63,7 +63,6 @@ internal static class Program
 
         PhieuTinhTienDataContext phieu = new PhieuTinhTienDataContext();
         phieu.DMBans.InsertOnSubmit(new DMBan { BanId = "B1", TenBan = "Bàn 1" });
-        phieu.TienMats.InsertOnSubmit(new TienMat { SoLuongTien = 0 });
         phieu.SubmitChanges();
     }
 }

@@ -2,7 +2,7 @@
 # Stand-in for the SQL Server that the library reaches: PostgreSQL 15 on 127.0.0.1:55432 with the
 # database cymereldb and the schema of src/CymeRelDb.sql. `stubs/db.sh start` runs initdb (as the
 # user postgres) into .pgdata, a folder that git ignores, starts the server and loads the schema
-# into a new database; a second call changes nothing.
+# into a new database of Vietnamese collation; a second call changes nothing.
 set -euo pipefail
 [ "${1:-}" = start ] || { echo "usage: $0 start" >&2; exit 2; }
 top=$(cd "$(dirname "$0")/.." && pwd)
@@ -19,8 +19,12 @@ if ! "$bin/pg_isready" -q -h 127.0.0.1 -p $port; then
   fi
   su postgres -s /bin/sh -c "'$bin/pg_ctl' -D '$data' -l '$data/server.log' -w -o \"-h 127.0.0.1 -p $port -k /tmp\" start" >/dev/null
 fi
-if [ -z "$(psql_ -tAc "SELECT 1 FROM pg_database WHERE datname = 'cymereldb'")" ]; then
-  psql_ -c "CREATE DATABASE cymereldb"
+# names sort as SQL Server's Vietnamese collation sorts them: ICU's 'vi'; a cymereldb of another
+# collation, from an earlier start, is made anew
+coll=$(psql_ -tAc "SELECT datlocprovider::text || coalesce(daticulocale, '') FROM pg_database WHERE datname = 'cymereldb'")
+if [ "$coll" != ivi ]; then
+  [ -z "$coll" ] || psql_ -c "DROP DATABASE cymereldb WITH (FORCE)"
+  psql_ -c "CREATE DATABASE cymereldb TEMPLATE template0 LOCALE_PROVIDER icu ICU_LOCALE 'vi'"
   psql_ -d cymereldb -v ON_ERROR_STOP=1 -f "$top/src/CymeRelDb.sql" >/dev/null
 fi
 echo "PostgreSQL on 127.0.0.1:$port, database cymereldb"

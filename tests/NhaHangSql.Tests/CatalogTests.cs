@@ -32,10 +32,14 @@ namespace NhaHangSql.Tests
         [Fact]
         public void Menus()
         {
+            ThemMon(4, "Gà", 30000, "B", uuTien: 5);
+            ThemMon(5, "Đậu hũ", 20000, "B", uuTien: 5);
+            ThemMon(6, "Dưa", 10000, "B", uuTien: 5);
             DataTable menu = XuLy.GetMonAnSql();
-            Assert.Equal(new[] { "3", "1" }, Col(menu, "Mã"));
-            Assert.Equal(new[] { "Cơm", "Phở" }, Col(menu, "Tên"));
-            Assert.Equal(new[] { "0", "0" }, Col(menu, "Lượng"));
+            // Most popular first, then by name in Vietnamese order.
+            Assert.Equal(new[] { "3", "6", "5", "4", "1" }, Col(menu, "Mã"));
+            Assert.Equal(new[] { "Cơm", "Dưa", "Đậu hũ", "Gà", "Phở" }, Col(menu, "Tên"));
+            Assert.Equal(new[] { "0", "0", "0", "0", "0" }, Col(menu, "Lượng"));
             DataTable mua = XuLy.GetHangMua();
             Assert.Equal(new[] { "7" }, Col(mua, "Mã"));
             Assert.Equal(new[] { "0" }, Col(mua, "Tiền"));

@@ -66,13 +66,6 @@ namespace NhaHangSql.Tests
             pb.SubmitChanges();
         }
 
-        protected static void ThemTienMat(int soTien)
-        {
-            PhieuTinhTienDataContext db = new PhieuTinhTienDataContext();
-            db.TienMats.InsertOnSubmit(new TienMat { SoLuongTien = soTien });
-            db.SubmitChanges();
-        }
-
         protected static int TienMat()
         {
             return new PhieuTinhTienDataContext().TienMats.First().SoLuongTien;

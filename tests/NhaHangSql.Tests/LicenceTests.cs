@@ -15,13 +15,6 @@ namespace NhaHangSql.Tests
             ThemBan("B1");
         }
 
-        private static void LuuMa(string maCauHinh)
-        {
-            DataBanQuyenDataContext db = new DataBanQuyenDataContext();
-            db.BanQuyens.InsertOnSubmit(new BanQuyen { MaCauHinh = maCauHinh });
-            db.SubmitChanges();
-        }
-
         private static string MaCauHinh()
         {
             return XuLy.Decrypt(new DataBanQuyenDataContext().BanQuyens.Single().MaCauHinh, true);
@@ -39,22 +32,24 @@ namespace NhaHangSql.Tests
         public void RefusedWithoutLicence()
         {
             Assert.Equal(LoiHeThong, XuLy.kiemTraBanQuyen());
-            Assert.False(XuLy.setCauHinh("x"));
             Assert.Equal(0, XuLy.getSoBanDangKy());
+            // The schema's empty licence row takes a code, and a code that is no key still fails.
+            Assert.True(XuLy.setCauHinh("x"));
+            Assert.Equal(LoiHeThong, XuLy.kiemTraBanQuyen());
         }
 
         [Fact]
         public void RefusedWhenStartDateIsAhead()
         {
             string ngay = DateTime.Today.AddDays(3).ToString("dd/MM/yyyy");
-            LuuMa(XuLy.Encrypt("KHONGPHAIMAC" + ngay + ngay, true));
+            XuLy.setCauHinh(XuLy.Encrypt("KHONGPHAIMAC" + ngay + ngay, true));
             Assert.Equal(LoiHeThong, XuLy.kiemTraBanQuyen());
         }
 
         [Fact]
         public void ExpiredLicenceIsRefusedAndItsStartDateMovesToToday()
         {
-            LuuMa(XuLy.Encrypt("KHONGPHAIMAC" + "01/01/2020" + "01/01/2021", true));
+            XuLy.setCauHinh(XuLy.Encrypt("KHONGPHAIMAC" + "01/01/2020" + "01/01/2021", true));
             string ketQua = XuLy.kiemTraBanQuyen();
             Assert.NotEqual("", ketQua);
             Assert.EndsWith(", Liên hệ 0900000000", ketQua);

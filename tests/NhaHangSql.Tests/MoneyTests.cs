@@ -16,7 +16,7 @@ namespace NhaHangSql.Tests
             ThemMon(7, "Thịt bò", 0, "M");
             ThemMon(9, "Rau", 0, "M");
             ThemBep("BEP1", "KV1", "B", "B1", "B2");
-            ThemTienMat(100000);
+            QuyTienMat.upDateTienMat(100000);
         }
 
         [Fact]

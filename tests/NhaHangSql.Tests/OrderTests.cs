@@ -109,7 +109,6 @@ namespace NhaHangSql.Tests
         [Fact]
         public void FreedTableStopsCountingTimeSoNextGuestsPerMinuteDishIsBilled()
         {
-            ThemTienMat(0);
             Func<int, bool>[] traBan =
             {
                 p => TinhTien.hoanTatTinhTien("B1", p),

@@ -14,7 +14,7 @@ namespace NhaHangSql.Tests
             ThemMon(1, "Phở bò tái nạm gầu gân", 45000, "B");
             ThemMon(2, "Bi-a", 1500, "B", demThoiGian: true);
             ThemBep("BEP1", "KV1", "B", "B1", "B2");
-            ThemTienMat(100000);
+            QuyTienMat.upDateTienMat(100000);
         }
 
         private static void MoPhieuTu(int phieuId, double phut)

@@ -43,7 +43,6 @@ namespace NhaHangSql.Tests
             ThemBan("B1");
             ThemMon(1, "Phở", 45000, "BM");
             ThemBep("BEP1", "KV1", "B", "B1");
-            ThemTienMat(0);
             GoiMon("B1", "1", "1");
             MuaHangSql.themPhieuMua(Mua("1", "1", "1000"));
             ThuChiSql.NhapPhieuThuChi(1, "PT", DateTime.Now, 0, 500, "", true);
