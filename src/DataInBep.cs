@@ -26,15 +26,15 @@ namespace NhaHangSql
             dtRs.Columns.Add("Tien");
             dtRs.Columns.Add("Ban");
             // Join runs for its side effect: LoadDataRow appends each matched row to dtRs, and
-            // CopyToDataTable forces evaluation; its own result is discarded. An order row whose
-            // Mã has no match in the menu is silently dropped, and a code listed twice in the menu
-            // yields two rows.
+            // ToList forces evaluation, also when nothing matches; its own result is discarded. An
+            // order row whose Mã has no match in the menu is silently dropped, and a code listed
+            // twice in the menu yields two rows.
             dtMon.AsEnumerable().Join(dtTu.AsEnumerable(), t1 => t1.Field<string>("Mã"), t2 => t2.Field<string>("Ma"), (t1, t2) => dtRs.LoadDataRow(new object[]{               
                 t2.Field<string>("Ma"),
                 t2.Field<string>("Ten"),t1.Field<string>("Lượng"),
                 t2.Field<string>("Gia"),
                 int.Parse(t2.Field<string>("Gia"))* int.Parse(t1.Field<string>("Lượng")),
-                t1.Field<string>("Ban")}, false)).CopyToDataTable();
+                t1.Field<string>("Ban")}, false)).ToList();
             // Sums column 4 (Tien) of every row; this must run before the total row is added,
             // because that row's Tien is formatted text that int.Parse would reject.
             int ThanhTien = 0;
@@ -75,7 +75,7 @@ namespace NhaHangSql
                 t2.Field<string>("Ten"),t1.Field<string>("Lượng"),
                 t2.Field<string>("Gia"),
                 int.Parse(t2.Field<string>("Gia"))* int.Parse(t1.Field<string>("Lượng")),
-                t1.Field<string>("Ban"),t1.Field<string>("GhiChu")}, false)).CopyToDataTable();
+                t1.Field<string>("Ban"),t1.Field<string>("GhiChu")}, false)).ToList();
             int ThanhTien = 0;
             for (int i = 0; i < dtRs.Rows.Count; i++)
             {
@@ -107,7 +107,7 @@ namespace NhaHangSql
                 t2.Field<string>("Ten"),t1.Field<string>("Lượng"),
                 t2.Field<string>("Gia"),
                 int.Parse(t2.Field<string>("Gia"))* int.Parse(t1.Field<string>("Lượng")),
-                t1.Field<string>("Ban")}, false)).CopyToDataTable();
+                t1.Field<string>("Ban")}, false)).ToList();
             int ThanhTien = 0;
             for (int i = 0; i < dtRs.Rows.Count; i++)
             {
@@ -139,7 +139,7 @@ namespace NhaHangSql
                 t2.Field<string>("Ten"),t1.Field<string>("Lượng"),
                 t2.Field<string>("Gia"),
                 int.Parse(t2.Field<string>("Gia"))* int.Parse(t1.Field<string>("Lượng")),
-                t1.Field<string>("Ban"),t1.Field<string>("GhiChu")}, false)).CopyToDataTable();
+                t1.Field<string>("Ban"),t1.Field<string>("GhiChu")}, false)).ToList();
             int ThanhTien = 0;
             for (int i = 0; i < dtRs.Rows.Count; i++)
             {
@@ -170,7 +170,7 @@ namespace NhaHangSql
                 t2.Field<string>("Ten"),t1.Field<string>("Lượng"),
                 t2.Field<string>("Gia"),
                 int.Parse(t2.Field<string>("Gia"))* int.Parse(t1.Field<string>("Lượng")),
-                t1.Field<string>("Ban")}, false)).CopyToDataTable();
+                t1.Field<string>("Ban")}, false)).ToList();
             int ThanhTien = 0;
             for (int i = 0; i < dtRs.Rows.Count; i++)
             {
@@ -202,7 +202,7 @@ namespace NhaHangSql
                 t2.Field<string>("Ten"),t1.Field<string>("Lượng"),
                 t2.Field<string>("Gia"),
                 int.Parse(t2.Field<string>("Gia"))* int.Parse(t1.Field<string>("Lượng")),
-                t1.Field<string>("Ban"),t1.Field<string>("GhiChu")}, false)).CopyToDataTable();
+                t1.Field<string>("Ban"),t1.Field<string>("GhiChu")}, false)).ToList();
             int ThanhTien = 0;
             for (int i = 0; i < dtRs.Rows.Count; i++)
             {

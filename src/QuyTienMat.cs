@@ -6,8 +6,8 @@ namespace NhaHangSql
     public class QuyTienMat
     {
         /// <summary>
-        /// Throws if no voucher has that number. The cash update runs in another context and is
-        /// saved before this voucher, so the two changes are not atomic.
+        /// Throws if no voucher has that number. The cash row is changed in the voucher's own
+        /// context, so both are saved together or not at all.
         /// </summary>
         public static void upDatePhieuChiChinh(int soPhieuChi, int soTangTienMua)
         {
@@ -18,7 +18,7 @@ namespace NhaHangSql
             phieu.TongTienMua += soTangTienMua;
             phieu.ThanhToanMua = phieu.TongTienMua - phieu.GiamTienMua - phieu.ThieuKhach;
             // The purchase increase is taken out of cash, so a negative increase puts money back.
-            upDateTienMat(-soTangTienMua);
+            context.TienMat_muahangs.FirstOrDefault<TienMat_muahang>().SoLuongTien -= soTangTienMua;
             context.SubmitChanges();
         }
 

@@ -25,18 +25,17 @@ namespace NhaHangSql
                 if (thu)
                 {
                     tc.SoTien = soTien;
-                    // The cash fund is updated before SubmitChanges, so a failed insert still
-                    // leaves the fund changed.
-                    QuyTienMat.upDateTienMat(soTien);
                 }
                 else
                 {
                     tc.SoTien = -soTien;
-                   QuyTienMat.upDateTienMat(-soTien);
                 }
                 tc.GhiChu = ghiChu;
                 db.ThuChis.InsertOnSubmit(tc);
                 db.SubmitChanges();
+                // The cash fund is updated only once the voucher is saved, so a failed insert
+                // leaves the fund as it was.
+                QuyTienMat.upDateTienMat(tc.SoTien.Value);
                 return true;
             }
             catch
@@ -212,6 +211,10 @@ namespace NhaHangSql
                 r["GhiChu"] = "Chi";
                 tongHop.Rows.Add(r);
             }
+
+            // Receipt and payment totals of the range are the sums of the Thu and Chi columns.
+            saoKe.TongThu = tongHop.AsEnumerable().Where(r => r["Thu"].ToString() != "").Sum(r => int.Parse(r["Thu"].ToString()));
+            saoKe.TongChi = tongHop.AsEnumerable().Where(r => r["Chi"].ToString() != "").Sum(r => int.Parse(r["Chi"].ToString()));
 
             try
             {

@@ -190,6 +190,17 @@ namespace NhaHangSql
 			{
 				return this._DonGiaBan;
 			}
+			set
+			{
+				if ((this._DonGiaBan != value))
+				{
+					this.OnDonGiaBanChanging(value);
+					this.SendPropertyChanging();
+					this._DonGiaBan = value;
+					this.SendPropertyChanged("DonGiaBan");
+					this.OnDonGiaBanChanged();
+				}
+			}
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CoHang", DbType="Bit NOT NULL")]

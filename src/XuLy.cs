@@ -64,7 +64,9 @@ namespace NhaHangSql
         {
             try
             {
-                DataSet dataSet = new DataSet { Tables = { dt } };
+                // A copy, since a table that already belongs to a DataSet (as getMonXML's does)
+                // can't be added to another.
+                DataSet dataSet = new DataSet { Tables = { dt.Copy() } };
                 var xmlElement = XuLy.Serialize(dataSet);
                 string s = xmlElement.OuterXml.ToString();
                 XmlDocument xmlDoc = new XmlDocument();

@@ -52,12 +52,6 @@ namespace NhaHangSql
                         newrow["Lượng"] = train.Luong;
                         da.Rows.Add(newrow);
                     }
-                    // This is a sum over all dishes, so returning 0 means every item has been
-                    // cancelled. Example: 3 already on the ticket and -3 now gives 0.
-                    if (da.AsEnumerable().Sum(x => int.Parse(x.Field<string>("Lượng"))) == 0)
-                    {
-                        return 0;
-                    }
                     // Nets the order against the ticket per dish code. A row of -2 is allowed only
                     // while at least 2 of that dish are already on the ticket.
                     var result = from row in da.AsEnumerable()
@@ -67,6 +61,12 @@ namespace NhaHangSql
                     {
                         if (item.SL < 0)
                             return -1;
+                    }
+                    // No dish is below zero, so a sum of 0 means every item has been cancelled.
+                    // Example: 3 already on the ticket and -3 now gives 0.
+                    if (da.AsEnumerable().Sum(x => int.Parse(x.Field<string>("Lượng"))) == 0)
+                    {
+                        return 0;
                     }
                 }
                 catch
@@ -199,6 +199,9 @@ namespace NhaHangSql
                     }
                     PhieuTinhTien tt = db.PhieuTinhTiens.Where(x => x.PhieuTinhTienId == soPhChuyen).FirstOrDefault();
                     db.PhieuTinhTiens.DeleteOnSubmit(tt);
+                    // The moved kitchen rows now belong to the target's ticket.
+                    foreach (Bep b in db.Beps.Where(x => x.PhieuId == soPhChuyen))
+                        b.PhieuId = soPhNhan;
                 }
                 else
                 {
@@ -511,6 +514,7 @@ namespace NhaHangSql
                     DMBan ban = db.DMBans.Where(x => x.BanId == banId).FirstOrDefault();
                     ban.CoKhach = false;
                     ban.GoiTinhTien = false;
+                    ban.DaInPhieu = false;
                     ban.DemThoiGian = false;
                     p.TinhTien = true;
                     int n = db.TienMats.FirstOrDefault().SoLuongTien;
@@ -811,7 +815,7 @@ namespace NhaHangSql
                                MonAnId = ct.MonAnId,
                                SoLuong = ct.SoLuong,
                                DonGiaBan = ct.DonGiaBan,
-                               ThanhTien = Math.Ceiling((decimal)(ct.SoLuong * ct.DonGiaBan) / (decimal)1000) * 1000,
+                               ThanhTien = ct.ThanhTien,
                                TenMonAn = m.TenMonAn.Length < 18 ? m.TenMonAn : m.TenMonAn.Substring(0, 18) + "..."
                            };
 
@@ -840,8 +844,8 @@ namespace NhaHangSql
                     kq += ha + thanhTien + s + "</div>";
                 }
 
-                // The total here is the sum of the rounded, grouped rows. The other two receipts
-                // sum the stored ThanhTien instead, so their totals can differ from this one.
+                // The total here is the sum of the grouped rows, which hold the stored ThanhTien
+                // with the time-based amounts just rounded.
                 string y = "<div style='clear: both;'></div><div style='float: right; margin-top: 20px; margin-bottom: 5px; font-weight: bold; font-size: 18px; color: #FF0000; text-align: right;'> TỔNG TIỀN: " + newTemp.Sum(x => x.ThanhTien).ToString("### ### ###") + "</div>";
                 kq += y;
                 return kq;
@@ -957,7 +961,7 @@ namespace NhaHangSql
                     string thanhTien = "<div style='float: right; font-weight: bold; text-align: right;width: 54px;'>" + train.ThanhTien.ToString("### ### ###") + "</div>";
                     kq += ha + thanhTien + s + "</div>";
                 }
-                string y = "</div><div style='float: right; margin-top: 10px; font-weight: bold; font-size: 18px; color: #0000FF; text-align: right;'> TỔNG TIỀN: " + db.PhieuTinhTienChiTiets.Where(p => p.PhieuTinhTienId == spPhieu).Sum(x => x.ThanhTien).ToString("### ### ###") + "</div>";
+                string y = "<div style='clear: both;'></div><div style='float: right; margin-top: 10px; font-weight: bold; font-size: 18px; color: #0000FF; text-align: right;'> TỔNG TIỀN: " + db.PhieuTinhTienChiTiets.Where(p => p.PhieuTinhTienId == spPhieu).Sum(x => x.ThanhTien).ToString("### ### ###") + "</div>";
                 kq += y;
                 return kq;
             }

@@ -92,7 +92,7 @@ namespace NhaHangSql.Tests
                 XmlHost host = (XmlHost)ApplicationHost.CreateApplicationHost(typeof(XmlHost), "/", dir);
                 string[] read = host.Run(XuLy.GetMonAnSql());
                 Assert.True(File.Exists(Path.Combine(dir, "KeToan", "XML", "Mon.xml")));
-                Assert.Equal(new[] { "Cơm,Phở", "3,1", "0,0", "null", "B1|Bàn 1" }, read);
+                Assert.Equal(new[] { "Cơm,Phở", "3,1", "4,0", "null", "B1|Bàn 1" }, read);
             }
             finally
             {
@@ -111,6 +111,10 @@ namespace NhaHangSql.Tests
         {
             HttpContext.Current = new HttpContext(new SimpleWorkerRequest("default.aspx", "", new StringWriter()));
             XuLy.setMonXML(menu, "~/KeToan/XML/Mon.xml");
+            // A table read from a menu file is edited and saved back.
+            DataTable sua = XuLy.getMonXML("~/KeToan/XML/Mon.xml");
+            sua.Rows[0]["Lượng"] = "4";
+            XuLy.setMonXML(sua, "~/KeToan/XML/Mon.xml");
             XmlElement xml = XuLy.Serialize(new BanAn { Ma = "B1", Ten = "Bàn 1" });
             BanAn ban = (BanAn)XuLy.Deserialize(xml, typeof(BanAn));
             return new[]

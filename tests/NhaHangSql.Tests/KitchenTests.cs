@@ -84,8 +84,10 @@ namespace NhaHangSql.Tests
             Assert.Equal("ít đá", DataInBep.getDataDiemTamCoGhCh(Mon("3", "1")).Rows[0]["GC"]);
             Assert.Equal(" 75 000", DataInBep.getDataCafeKgGhCh(Mon("4", "3")).Rows[1]["Tien"]);
             Assert.Equal(" 25 000", DataInBep.getDataCafeCoGhCh(Mon("4", "1", "1", "1")).Rows[1]["Tien"]);
-            // An order with nothing from that menu has no table to print.
-            Assert.Throws<InvalidOperationException>(() => DataInBep.getDataCafeCoGhCh(Mon("1", "1")));
+            // An order with nothing from that menu prints just the total row.
+            foreach (Func<DataTable, DataTable> inBep in new Func<DataTable, DataTable>[] { DataInBep.getDataThucUongKgGhCh, DataInBep.getDataThucUongCoGhCh,
+                DataInBep.getDataDiemTamKgGhCh, DataInBep.getDataDiemTamCoGhCh, DataInBep.getDataCafeKgGhCh, DataInBep.getDataCafeCoGhCh })
+                Assert.Equal("Tổng Tiền", inBep(Mon("1", "1")).Rows.Cast<DataRow>().Single()["Ten"]);
         }
     }
 }

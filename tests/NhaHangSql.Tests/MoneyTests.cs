@@ -41,6 +41,10 @@ namespace NhaHangSql.Tests
             Assert.Equal(30000, TienMat());
             QuyTienMat.upDateTienMat(1000);
             Assert.Equal(31000, TienMat());
+            // A voucher change that the database refuses leaves the cash as it was.
+            new MuaHangDataContext().ExecuteCommand("ALTER TABLE dbo.\"PhieuMuaHang\" ADD CHECK (\"TongTienMua\" >= 0)");
+            Assert.ThrowsAny<Exception>(() => QuyTienMat.upDatePhieuChiChinh(0, -70000));
+            Assert.Equal(31000, TienMat());
         }
 
         [Fact]
@@ -86,7 +90,7 @@ namespace NhaHangSql.Tests
             Assert.False(ThuChiSql.NhapPhieuThuChi(2, "PC", today, 0, 1, "trùng số", false));
             Assert.Equal(3, ThuChiSql.XacDinhSoPhieuThuChiMax());
             Assert.Equal(-20000, new ThuChiDataContext().ThuChis.Single(x => x.PhieuId == 2).SoTien);
-            Assert.Equal(140000 - 1, TienMat());
+            Assert.Equal(140000, TienMat());
 
             int phieuId = GoiMon("B1", "1", "2");
             TinhTien.updatePhieuChinh(phieuId, true);
@@ -94,6 +98,8 @@ namespace NhaHangSql.Tests
             ThuChiSql.KetQuaSaoKe saoKe = ThuChiSql.saoKe(today, today);
             Assert.Equal(10000, saoKe.TonDauKy);
             Assert.Equal(90000 - 55000 + 10000 + 50000 - 20000, saoKe.TonCuoiKy);
+            Assert.Equal(90000 + 50000, saoKe.TongThu);
+            Assert.Equal(55000 + 20000, saoKe.TongChi);
             Assert.Equal(new[] { "Bán:90000:", "Chi::20000", "Mua::55000", "Thu:50000:" },
                 saoKe.DaTaChiTiet.AsEnumerable().Select(r => r["GhiChu"] + ":" + r["Thu"] + ":" + r["Chi"]).OrderBy(x => x.Length).ThenBy(x => x));
             Assert.Null(ThuChiSql.saoKe(today.AddDays(5), today.AddDays(5)).DaTaChiTiet);

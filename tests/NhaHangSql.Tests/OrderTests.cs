@@ -152,6 +152,11 @@ namespace NhaHangSql.Tests
             Assert.Equal(phieuId, TinhTien.xacDinhPhieuId("B1"));
             Assert.True(TinhTien.updatePhieuChinh2(phieuId, 0, 0, 0));
             Assert.Equal(-1, TinhTien.xacDinhPhieuId("B1"));
+            // The final settle with printing frees the printed table as well.
+            phieuId = GoiMon("B1", "1", "1");
+            Assert.True(TinhTien.updatePhieuChinh(phieuId, 0, 0, 0, true));
+            Assert.True(TinhTien.updatePhieuChinh(phieuId, true));
+            Assert.Equal(-1, TinhTien.xacDinhPhieuId("B1"));
         }
 
         [Fact]

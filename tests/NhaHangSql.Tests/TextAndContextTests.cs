@@ -60,6 +60,12 @@ namespace NhaHangSql.Tests
                 }
             }
             Assert.True(read >= 40, read.ToString());
+
+            // A dish's sale price is edited through the goods context.
+            ThucPhamDataContext tp = new ThucPhamDataContext();
+            tp.DMMonAn_ThucPhams.Single(x => x.MonAnId == 1).DonGiaBan = 50000;
+            tp.SubmitChanges();
+            Assert.Equal(50000, new DanhMucDataContext().DMMonAn_dms.Single().DonGiaBan);
         }
     }
 }
