@@ -16,11 +16,9 @@ namespace NhaHangSql
             // Sales detail rows are queued for deletion before their headers, so the delete order
             // within this context keeps children ahead of parents.
             PhieuTinhTienDataContext context = new PhieuTinhTienDataContext();
-            IQueryable<PhieuTinhTienChiTiet> query = from t in context.PhieuTinhTienChiTiets select t;
-            context.PhieuTinhTienChiTiets.DeleteAllOnSubmit<PhieuTinhTienChiTiet>(query);
-            IQueryable<PhieuTinhTien> query2 = from t in context.PhieuTinhTiens select t;
-            context.PhieuTinhTiens.DeleteAllOnSubmit<PhieuTinhTien>(query2);
-            context.Beps.DeleteAllOnSubmit<Bep>(from t in context.Beps select t);
+            context.PhieuTinhTienChiTiets.DeleteAllOnSubmit(from t in context.PhieuTinhTienChiTiets select t);
+            context.PhieuTinhTiens.DeleteAllOnSubmit(from t in context.PhieuTinhTiens select t);
+            context.Beps.DeleteAllOnSubmit(from t in context.Beps select t);
             // Every table goes back to empty, unbilled and unprinted with its timer off, so no
             // table looks occupied once its sales rows are gone.
             foreach (DMBan ban in context.DMBans)
@@ -36,20 +34,18 @@ namespace NhaHangSql
             }
             // This context is submitted but nothing is queued on it, so its submit changes
             // nothing.
-            DanhMucDataContext context2 = new DanhMucDataContext();
-            MuaHangDataContext context3 = new MuaHangDataContext();
-            IQueryable<PhieuMuaHangChiTiet_muahang> query3 = from t in context3.PhieuMuaHangChiTiet_muahangs select t;
-            context3.PhieuMuaHangChiTiet_muahangs.DeleteAllOnSubmit<PhieuMuaHangChiTiet_muahang>(query3);
-            IQueryable<PhieuMuaHang_muahang> query4 = from t in context3.PhieuMuaHang_muahangs select t;
-            context3.PhieuMuaHang_muahangs.DeleteAllOnSubmit<PhieuMuaHang_muahang>(query4);
-            ThuChiDataContext context4 = new ThuChiDataContext();
-            context4.ThuChis.DeleteAllOnSubmit<ThuChi>(from t in context4.ThuChis select t);
+            DanhMucDataContext danhMucContext = new DanhMucDataContext();
+            MuaHangDataContext muaHangContext = new MuaHangDataContext();
+            muaHangContext.PhieuMuaHangChiTiet_muahangs.DeleteAllOnSubmit(from t in muaHangContext.PhieuMuaHangChiTiet_muahangs select t);
+            muaHangContext.PhieuMuaHang_muahangs.DeleteAllOnSubmit(from t in muaHangContext.PhieuMuaHang_muahangs select t);
+            ThuChiDataContext thuChiContext = new ThuChiDataContext();
+            thuChiContext.ThuChis.DeleteAllOnSubmit(from t in thuChiContext.ThuChis select t);
             // Each context submits in its own transaction; if a later submit throws, the earlier
             // deletes stay committed and the method never returns.
             context.SubmitChanges();
-            context2.SubmitChanges();
-            context3.SubmitChanges();
-            context4.SubmitChanges();
+            danhMucContext.SubmitChanges();
+            muaHangContext.SubmitChanges();
+            thuChiContext.SubmitChanges();
             return true;
         }
 
@@ -59,15 +55,13 @@ namespace NhaHangSql
         /// </summary>
         public static bool XoaSachKhuVucBan(PhanKhuDbDataContext db)
         {
-            IQueryable<KhuVucBan_pk> query = from t in db.KhuVucBan_pks select t;
-            db.KhuVucBan_pks.DeleteAllOnSubmit<KhuVucBan_pk>(query);
+            db.KhuVucBan_pks.DeleteAllOnSubmit(from t in db.KhuVucBan_pks select t);
             return true;
         }
 
         public static bool XoaSachMon(DanhMucDataContext db)
         {
-            IQueryable<DMMonAn_dm> query = from t in db.DMMonAn_dms select t;
-            db.DMMonAn_dms.DeleteAllOnSubmit<DMMonAn_dm>(query);
+            db.DMMonAn_dms.DeleteAllOnSubmit(from t in db.DMMonAn_dms select t);
             return true;
         }
     }

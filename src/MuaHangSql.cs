@@ -19,22 +19,22 @@ namespace NhaHangSql
                 PhieuMuaHang_muahang phieu = new PhieuMuaHang_muahang();
                 // Casting to int? makes Max return null on an empty table instead of throwing, so
                 // the first voucher gets number 0.
-                int? nullable = (from x in db.PhieuMuaHang_muahangs select (int?)x.SoPhieuChi).Max();
-                if (!nullable.HasValue)
+                int? soPhieuMax = (from x in db.PhieuMuaHang_muahangs select (int?)x.SoPhieuChi).Max();
+                if (!soPhieuMax.HasValue)
                 {
                     phieu.SoPhieuChi = 0;
                 }
                 else
                 {
-                    phieu.SoPhieuChi = nullable.Value + 1;
+                    phieu.SoPhieuChi = soPhieuMax.Value + 1;
                 }
-                phieu.NgayChi = new DateTime?(DateTime.Now);
+                phieu.NgayChi = DateTime.Now;
                 phieu.LoaiPhieuChi = "PC";
                 db.PhieuMuaHang_muahangs.InsertOnSubmit(phieu);
                 phieu.TongTienMua = themChiTietMua(dt, db, phieu.SoPhieuChi);
                 phieu.ThanhToanMua = phieu.TongTienMua - phieu.GiamTienMua;
                 // Throws if the cash table is empty, which is caught and reported as -1.
-                TienMat_muahang tien = db.TienMat_muahangs.FirstOrDefault<TienMat_muahang>();
+                TienMat_muahang tien = db.TienMat_muahangs.FirstOrDefault();
                 tien.SoLuongTien -= phieu.ThanhToanMua;
                 db.SubmitChanges();
                 return phieu.TongTienMua;
@@ -47,7 +47,7 @@ namespace NhaHangSql
 
         public static int themChiTietMua(DataTable dt, MuaHangDataContext db, int soPhieuChi)
         {
-            int num = 0;
+            int tongTien = 0;
             // Rows whose quantity is zero are skipped so the unit price below never divides by
             // zero. Quantity and amount cells must hold parseable numbers or the whole voucher
             // fails.
@@ -63,10 +63,10 @@ namespace NhaHangSql
                 // Unit price is amount over quantity, rounded to a whole number with banker's
                 // rounding: 25000 / 2.5 = 10000.
                 ct.DonGiaMua = (int)decimal.Round((decimal)ct.TienMua / ct.SoLuong, 0);
-                num += ct.TienMua;
+                tongTien += ct.TienMua;
                 db.PhieuMuaHangChiTiet_muahangs.InsertOnSubmit(ct);
             }
-            return num;
+            return tongTien;
         }
 
         public static IEnumerable<SoLuongMuaTheoNgayResult> TongHangMua(DateTime ngayBatDau, DateTime ngayKetThuc, string muaBan)
@@ -74,7 +74,7 @@ namespace NhaHangSql
             try
             {
                 MuaHangDataContext context = new MuaHangDataContext();
-                return context.SoLuongMuaTheoNgay(new DateTime?(ngayBatDau), new DateTime?(ngayKetThuc), muaBan);
+                return context.SoLuongMuaTheoNgay(ngayBatDau, ngayKetThuc, muaBan);
             }
             catch
             {

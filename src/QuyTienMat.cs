@@ -1,7 +1,6 @@
 namespace NhaHangSql
 {
     using System.Linq;
-    using System.Runtime.CompilerServices;
 
     public class QuyTienMat
     {
@@ -14,18 +13,18 @@ namespace NhaHangSql
             MuaHangDataContext context = new MuaHangDataContext();
             PhieuMuaHang_muahang phieu = (from x in context.PhieuMuaHang_muahangs
                                           where x.SoPhieuChi == soPhieuChi
-                                          select x).FirstOrDefault<PhieuMuaHang_muahang>();
+                                          select x).FirstOrDefault();
             phieu.TongTienMua += soTangTienMua;
             phieu.ThanhToanMua = phieu.TongTienMua - phieu.GiamTienMua - phieu.ThieuKhach;
             // The purchase increase is taken out of cash, so a negative increase puts money back.
-            context.TienMat_muahangs.FirstOrDefault<TienMat_muahang>().SoLuongTien -= soTangTienMua;
+            context.TienMat_muahangs.FirstOrDefault().SoLuongTien -= soTangTienMua;
             context.SubmitChanges();
         }
 
         public static void upDateTienMat(int soLuongTien)
         {
             PhieuTinhTienDataContext context = new PhieuTinhTienDataContext();
-            TienMat mat = (from tm in context.TienMats select tm).FirstOrDefault<TienMat>();
+            TienMat mat = context.TienMats.FirstOrDefault();
             mat.SoLuongTien += soLuongTien;
             context.SubmitChanges();
         }

@@ -17,9 +17,9 @@ namespace NhaHangSql
             return (from ct in context.PhieuTinhTienChiTiets
                     where ct.MonAnId == hangHoaId
                     group ct by ct.MonAnId into ct
-                    join t2 in context.PhieuTinhTiens on ct.FirstOrDefault<PhieuTinhTienChiTiet>().PhieuTinhTienId equals t2.PhieuTinhTienId
+                    join t2 in context.PhieuTinhTiens on ct.FirstOrDefault().PhieuTinhTienId equals t2.PhieuTinhTienId
                     where t2.NgayGioBan <= ngay
-                    select ct.Sum<PhieuTinhTienChiTiet>(x => x.SoLuong)).FirstOrDefault<int>();
+                    select ct.Sum(x => x.SoLuong)).FirstOrDefault();
         }
 
         /// <summary>
@@ -30,9 +30,7 @@ namespace NhaHangSql
             try
             {
                 PhieuTinhTienDataContext context = new PhieuTinhTienDataContext();
-                return context.MonAnTheoNgay(new DateTime?(ngayBatDau), new DateTime?(ngayKetThuc), muaBan).Select<MonAnTheoNgayResult, MonAnTheoNgayResult>(delegate (MonAnTheoNgayResult t) {
-                    return t;
-                });
+                return context.MonAnTheoNgay(ngayBatDau, ngayKetThuc, muaBan);
             }
             catch
             {
