@@ -48,7 +48,6 @@ namespace NhaHangSql
          /// </summary>
          public static IQueryable getBanBep(String tenBep)
         {
-            DataTable dataTable = new DataTable();
             PhieuTinhTienDataContext phieu = new PhieuTinhTienDataContext();
 
             IQueryable<Bep> queryPhieuDaTinh = phieu.Beps.Where(t => t.TenBep == tenBep);

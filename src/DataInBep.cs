@@ -17,8 +17,7 @@ namespace NhaHangSql
         public static DataTable getDataThucUongKgGhCh(DataTable dtMon)
         {
             DataTable dtRs = new DataTable();
-            DataTable dtTu = new DataTable();
-            dtTu = XuLy.GetThucUong();
+            DataTable dtTu = XuLy.GetThucUong();
             dtRs.Columns.Add("Id");
             dtRs.Columns.Add("Ten");
             dtRs.Columns.Add("Luong");
@@ -61,8 +60,7 @@ namespace NhaHangSql
         public static DataTable getDataThucUongCoGhCh(DataTable dtMon)
         {
             DataTable dtRs = new DataTable();
-            DataTable dtTu = new DataTable();
-            dtTu = XuLy.GetThucUong();
+            DataTable dtTu = XuLy.GetThucUong();
             dtRs.Columns.Add("Id");
             dtRs.Columns.Add("Ten");
             dtRs.Columns.Add("Luong");
@@ -94,8 +92,7 @@ namespace NhaHangSql
         public static DataTable getDataDiemTamKgGhCh(DataTable dtMon)
         {
             DataTable dtRs = new DataTable();
-            DataTable dtTu = new DataTable();
-            dtTu = XuLy.GetDiemTam();
+            DataTable dtTu = XuLy.GetDiemTam();
             dtRs.Columns.Add("Id");
             dtRs.Columns.Add("Ten");
             dtRs.Columns.Add("Luong");
@@ -125,8 +122,7 @@ namespace NhaHangSql
         public static DataTable getDataDiemTamCoGhCh(DataTable dtMon)
         {
             DataTable dtRs = new DataTable();
-            DataTable dtTu = new DataTable();
-            dtTu = XuLy.GetDiemTam();
+            DataTable dtTu = XuLy.GetDiemTam();
             dtRs.Columns.Add("Id");
             dtRs.Columns.Add("Ten");
             dtRs.Columns.Add("Luong");
@@ -157,8 +153,7 @@ namespace NhaHangSql
         public static DataTable getDataCafeKgGhCh(DataTable dtMon)
         {
             DataTable dtRs = new DataTable();
-            DataTable dtTu = new DataTable();
-            dtTu = XuLy.GetCafe();
+            DataTable dtTu = XuLy.GetCafe();
             dtRs.Columns.Add("Id");
             dtRs.Columns.Add("Ten");
             dtRs.Columns.Add("Luong");
@@ -188,8 +183,7 @@ namespace NhaHangSql
         public static DataTable getDataCafeCoGhCh(DataTable dtMon)
         {
             DataTable dtRs = new DataTable();
-            DataTable dtTu = new DataTable();
-            dtTu = XuLy.GetCafe();
+            DataTable dtTu = XuLy.GetCafe();
             dtRs.Columns.Add("Id");
             dtRs.Columns.Add("Ten");
             dtRs.Columns.Add("Luong");

@@ -52,7 +52,7 @@ namespace NhaHangSql
         public static int XacDinhSoPhieuThuChiMax()
         {
             ThuChiDataContext thuChiDataContext = new ThuChiDataContext();
-            System.Nullable<int> result = thuChiDataContext.ThuChis.Max(x => (int?)x.PhieuId);
+            int? result = thuChiDataContext.ThuChis.Max(x => (int?)x.PhieuId);
             if (result.HasValue)
             {
                 return result.Value;
@@ -100,11 +100,6 @@ namespace NhaHangSql
         {
             ThuChiSql.KetQuaSaoKe saoKe = new ThuChiSql.KetQuaSaoKe();
             DataTable tongHop = new DataTable();
-            DataTable ticket = new DataTable();
-            DataTable hangHoa = new DataTable();
-            DataTable mua = new DataTable();
-            DataTable phieuThu = new DataTable();
-            DataTable phieuChi = new DataTable();
 
 
             //BAN HANG
@@ -225,37 +220,37 @@ namespace NhaHangSql
             catch { }
 
             //TON DAU KY
-            int daura, muadifinished, chualatcacphieuchi;
+            int dauKyBan, dauKyMua, dauKyThuChi;
 
-            daura = 0; muadifinished = 0; chualatcacphieuchi = 0;
+            dauKyBan = 0; dauKyMua = 0; dauKyThuChi = 0;
             try
             {
                 // Sum over no rows throws on a null SQL result; the empty catch then leaves the
                 // part at zero.
-                daura = phieuTinhTienDataContext.PhieuTinhTiens.Where(x => x.NgayGioBan.Value.Date < tuNgay.Date).Sum(s => s.ThanhToan);
+                dauKyBan = phieuTinhTienDataContext.PhieuTinhTiens.Where(x => x.NgayGioBan.Value.Date < tuNgay.Date).Sum(s => s.ThanhToan);
             }
             catch { }
             try
             {
                 // Purchases subtract ThanhToanMua here while the detail rows show TongTienMua, so
                 // the balances and the Chi column can differ.
-                muadifinished = muaHangDataContext.PhieuMuaHang_muahangs.Where(x => x.NgayChi.Value.Date < tuNgay.Date).Sum(s => s.ThanhToanMua);
+                dauKyMua = muaHangDataContext.PhieuMuaHang_muahangs.Where(x => x.NgayChi.Value.Date < tuNgay.Date).Sum(s => s.ThanhToanMua);
             }
             catch { }
             try
             {
                 // SoTien already carries its sign, so one sum nets receipts against payments.
-                chualatcacphieuchi = thuChiDataContext.ThuChis.Where(x => x.Ngay.Value.Date < tuNgay.Date).Sum(s => s.SoTien.Value);
+                dauKyThuChi = thuChiDataContext.ThuChis.Where(x => x.Ngay.Value.Date < tuNgay.Date).Sum(s => s.SoTien.Value);
             }
             catch { }
             // Opening balance is everything before tuNgay: sales minus purchase payments plus the
             // signed receipt/payment total, e.g. 500 - 200 + (-50) = 250.
-            saoKe.TonDauKy = daura - muadifinished + chualatcacphieuchi;
+            saoKe.TonDauKy = dauKyBan - dauKyMua + dauKyThuChi;
 
             //TON CUOI KY
-            int tonBan, tonMua, tonSoPhieuChi;
+            int tonBan, tonMua, tonThuChi;
 
-            tonBan = 0; tonMua = 0; tonSoPhieuChi = 0;
+            tonBan = 0; tonMua = 0; tonThuChi = 0;
             try
             {
                 tonBan = phieuTinhTienDataContext.PhieuTinhTiens.Where(x => x.NgayGioBan.Value.Date < denNgay.Date.AddDays(1)).Sum(s => s.ThanhToan);
@@ -268,12 +263,12 @@ namespace NhaHangSql
             catch { }
             try
             {
-                tonSoPhieuChi = thuChiDataContext.ThuChis.Where(x => x.Ngay.Value.Date < denNgay.Date.AddDays(1)).Sum(s => s.SoTien.Value);
+                tonThuChi = thuChiDataContext.ThuChis.Where(x => x.Ngay.Value.Date < denNgay.Date.AddDays(1)).Sum(s => s.SoTien.Value);
             }
             catch { }
             // Closing balance uses the same formula over everything up to the end of denNgay, so
             // it equals TonDauKy plus the net movement within the range.
-            saoKe.TonCuoiKy = tonBan - tonMua + tonSoPhieuChi;
+            saoKe.TonCuoiKy = tonBan - tonMua + tonThuChi;
 
             tongHop.Dispose();
             return saoKe;

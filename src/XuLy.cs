@@ -68,7 +68,7 @@ namespace NhaHangSql
                 // can't be added to another.
                 DataSet dataSet = new DataSet { Tables = { dt.Copy() } };
                 var xmlElement = XuLy.Serialize(dataSet);
-                string s = xmlElement.OuterXml.ToString();
+                string s = xmlElement.OuterXml;
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.LoadXml(s);
                 xmlDoc.Save(HttpContext.Current.Server.MapPath(fileName));
@@ -109,7 +109,6 @@ namespace NhaHangSql
         {
             try
             {
-                DataTable tb = new DataTable();
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
                 doc.Load(HttpContext.Current.Server.MapPath(sPath));
@@ -271,8 +270,7 @@ namespace NhaHangSql
             try
             {
                 PhanKhuDbDataContext kv = new PhanKhuDbDataContext();
-                List<string> ls = new List<string>();
-                ls = kv.KhuVucUser_pks.Where(x => x.UserName == UserName).Select(x => x.KhuVucId).ToList();
+                List<string> ls = kv.KhuVucUser_pks.Where(x => x.UserName == UserName).Select(x => x.KhuVucId).ToList();
                 return ls;
             }
             catch { }
@@ -285,7 +283,7 @@ namespace NhaHangSql
                 KhuVucPhieu kp = new KhuVucPhieu();
                 KhuVucPhieuTableAdapters.KhuVucBanTableAdapter ta = new KhuVucPhieuTableAdapters.KhuVucBanTableAdapter();
                 ta.Fill(kp.KhuVucBan, SoPhieu);
-                return kp.KhuVucBan.AsEnumerable().Select(t => t).FirstOrDefault().KhuVucId;
+                return kp.KhuVucBan.AsEnumerable().FirstOrDefault().KhuVucId;
             }
             catch { }
             return "";

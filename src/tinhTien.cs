@@ -14,10 +14,9 @@ namespace NhaHangSql
         /// </summary>
         public static int KiemTraSoLuong(DataTable data, string banId)
         {
-            DataTable da = new DataTable();
             // Works on a copy because the existing ticket lines are appended below, and the
             // caller's table must stay unchanged.
-            da = data.Copy();
+            DataTable da = data.Copy();
             PhieuTinhTienDataContext db = new PhieuTinhTienDataContext();
             bool coKhach = db.DMBans.Single(t => t.BanId == banId).CoKhach;
             if (coKhach == false)
@@ -45,11 +44,11 @@ namespace NhaHangSql
                            Ma = t.MonAnId,
                            Luong = t.SoLuong
                        });
-                    foreach (var train in mon)
+                    foreach (var item in mon)
                     {
                         DataRow newrow = da.NewRow();
-                        newrow["Mã"] = train.Ma;
-                        newrow["Lượng"] = train.Luong;
+                        newrow["Mã"] = item.Ma;
+                        newrow["Lượng"] = item.Luong;
                         da.Rows.Add(newrow);
                     }
                     // Nets the order against the ticket per dish code. A row of -2 is allowed only
@@ -366,9 +365,9 @@ namespace NhaHangSql
                           {
                               demtg = d.DemThoiGian
                           };
-                foreach (var train in mon)
+                foreach (var item in mon)
                 {
-                    if (train.demtg == true)
+                    if (item.demtg == true)
                     {
                         return true;
                     }
@@ -798,7 +797,7 @@ namespace NhaHangSql
                     // amount is rounded up to the next 1000. Example: 35 minutes at 1500 per
                     // minute is 52500, stored as 53000; 12 minutes is billed as 20, which gives
                     // 30000.
-                    chiTiet.ThanhTien = (int)Math.Ceiling((decimal)(chiTiet.DonGiaBan * soPhut) / (decimal)1000) * 1000;
+                    chiTiet.ThanhTien = (int)Math.Ceiling((decimal)(chiTiet.DonGiaBan * soPhut) / 1000) * 1000;
                 }
                 // The recomputed time quantities and amounts are saved before the receipt is
                 // built, so showing this receipt also updates the stored ticket.
@@ -834,13 +833,13 @@ namespace NhaHangSql
                                             ThanhTien = x.Sum(i => i.ThanhTien),
                                             TenMonAn = x.FirstOrDefault().TenMonAn
                                         });
-                foreach (var train in newTemp)
+                foreach (var item in newTemp)
                 {
-                    string t = train.TenMonAn;
+                    string t = item.TenMonAn;
                     string ha = "<div style='display: inline-block;width: 100%;'><div style='float: left; text-align: left;'>" + t + "</div>";
-                    string s = "<div style='float: right; text-align: right;'>" + train.SoLuong.ToString() + "x" + train.DonGiaBan.ToString() + " => </div>";
+                    string s = "<div style='float: right; text-align: right;'>" + item.SoLuong.ToString() + "x" + item.DonGiaBan.ToString() + " => </div>";
 
-                    string thanhTien = "<div style='float: right; font-weight: bold; text-align: right;width: 68px;'>" + train.ThanhTien.ToString("### ### ###") + "</div>";
+                    string thanhTien = "<div style='float: right; font-weight: bold; text-align: right;width: 68px;'>" + item.ThanhTien.ToString("### ### ###") + "</div>";
                     kq += ha + thanhTien + s + "</div>";
                 }
 
@@ -898,13 +897,13 @@ namespace NhaHangSql
                                             TenMonAn = x.FirstOrDefault().TenMonAn
 
                                         });
-                foreach (var train in newTemp)
+                foreach (var item in newTemp)
                 {
-                    string t = train.TenMonAn;
+                    string t = item.TenMonAn;
                     string ha = "<div style='display: inline-block;width: 100%; font-size: 18px;'><div style='float: left; text-align: left;'>" + t + "</div>";
-                    string s = "<div style='float: right; text-align: right; font-size: 18px;'>" + train.SoLuong.ToString() + "x" + train.DonGiaBan.ToString() + " = </div>";
+                    string s = "<div style='float: right; text-align: right; font-size: 18px;'>" + item.SoLuong.ToString() + "x" + item.DonGiaBan.ToString() + " = </div>";
 
-                    string thanhTien = "<div style='float: right; font-weight: bold; text-align: right;width: 99px; font-size: 18px;'>" + train.ThanhTien.ToString("### ### ###") + "</div>";
+                    string thanhTien = "<div style='float: right; font-weight: bold; text-align: right;width: 99px; font-size: 18px;'>" + item.ThanhTien.ToString("### ### ###") + "</div>";
                     kq += ha + thanhTien + s + "</div>";
                 }
                 string y = "<div style='clear: both;'></div><div style='float: right; margin-top: 10px; margin-bottom: 10px; font-weight: bold; font-size: 18px; color: #FF0000; text-align: right;'> TỔNG TIỀN: " + db.PhieuTinhTienChiTiets.Where(p => p.PhieuTinhTienId == spPhieu).Sum(x => x.ThanhTien).ToString("### ### ###") + "</div>";
@@ -952,13 +951,13 @@ namespace NhaHangSql
 
                                         });
 
-                foreach (var train in newTemp)
+                foreach (var item in newTemp)
                 {
-                    string t = train.TenMonAn;
+                    string t = item.TenMonAn;
                     string ha = "<div style='display: inline-block;width: 100%;'><div style='float: left; text-align: left;'>" + t + "</div>";
-                    string s = "<div style='float: right; text-align: right;'>" + train.SoLuong.ToString() + "x" + train.DonGiaBan.ToString() + " = </div>";
+                    string s = "<div style='float: right; text-align: right;'>" + item.SoLuong.ToString() + "x" + item.DonGiaBan.ToString() + " = </div>";
 
-                    string thanhTien = "<div style='float: right; font-weight: bold; text-align: right;width: 54px;'>" + train.ThanhTien.ToString("### ### ###") + "</div>";
+                    string thanhTien = "<div style='float: right; font-weight: bold; text-align: right;width: 54px;'>" + item.ThanhTien.ToString("### ### ###") + "</div>";
                     kq += ha + thanhTien + s + "</div>";
                 }
                 string y = "<div style='clear: both;'></div><div style='float: right; margin-top: 10px; font-weight: bold; font-size: 18px; color: #0000FF; text-align: right;'> TỔNG TIỀN: " + db.PhieuTinhTienChiTiets.Where(p => p.PhieuTinhTienId == spPhieu).Sum(x => x.ThanhTien).ToString("### ### ###") + "</div>";
