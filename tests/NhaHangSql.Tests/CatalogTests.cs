@@ -9,7 +9,7 @@ using Xunit;
 
 namespace NhaHangSql.Tests
 {
-    /// <summary>Jobs 11 to 14: menus, tables, areas and the menu XML files.</summary>
+    /// <summary>Menus, tables, areas and the menu XML files.</summary>
     public class CatalogTests : DbTest
     {
         public CatalogTests()

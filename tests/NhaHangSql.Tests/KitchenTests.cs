@@ -6,7 +6,7 @@ using Xunit;
 
 namespace NhaHangSql.Tests
 {
-    /// <summary>Jobs 9 and 10: the kitchen queue, its alert, and the kitchen print tables.</summary>
+    /// <summary>The kitchen queue, its alert, and the kitchen print tables.</summary>
     public class KitchenTests : DbTest
     {
         public KitchenTests()

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace NhaHangSql.Tests
 {
-    /// <summary>Job 15: the licence check refuses; no key here passes it.</summary>
+    /// <summary>The licence check refuses; no key here passes it.</summary>
     public class LicenceTests : DbTest
     {
         private const string LoiHeThong = "Có lỗi hệ thống, Liên hệ 0900000000";

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace NhaHangSql.Tests
 {
-    /// <summary>Jobs 16 to 20: purchases, sales and purchase figures, processing, cash, wipe.</summary>
+    /// <summary>Purchases, sales and purchase figures, processing, cash, wipe.</summary>
     public class MoneyTests : DbTest
     {
         public MoneyTests()

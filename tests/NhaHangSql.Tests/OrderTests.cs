@@ -6,7 +6,7 @@ using Xunit;
 
 namespace NhaHangSql.Tests
 {
-    /// <summary>Jobs 1 to 3, 6 and 7: orders, moving a ticket, the bill, look-ups, popularity.</summary>
+    /// <summary>Orders, moving a ticket, the bill, look-ups, popularity.</summary>
     public class OrderTests : DbTest
     {
         public OrderTests()

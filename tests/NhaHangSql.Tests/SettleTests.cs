@@ -5,7 +5,7 @@ using Xunit;
 
 namespace NhaHangSql.Tests
 {
-    /// <summary>Jobs 4, 5 and 8: settling, receipts and the day's totals.</summary>
+    /// <summary>Settling, receipts and the day's totals.</summary>
     public class SettleTests : DbTest
     {
         public SettleTests()

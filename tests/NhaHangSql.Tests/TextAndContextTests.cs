@@ -8,7 +8,7 @@ using Xunit;
 
 namespace NhaHangSql.Tests
 {
-    /// <summary>Job 21: tab-separated text.</summary>
+    /// <summary>Tab-separated text.</summary>
     public class TextTests
     {
         [Fact]
@@ -34,7 +34,7 @@ namespace NhaHangSql.Tests
         }
     }
 
-    /// <summary>Job 22: every public data context opens on the schema and reads each of its tables.</summary>
+    /// <summary>Every public data context opens on the schema and reads each of its tables.</summary>
     public class ContextTests : DbTest
     {
         [Fact]
